@@ -1,0 +1,3 @@
+public class LevelsDataManager : SingeltonBase<LevelsDataManager> {
+	public int doubleBetModeLevelIndex;
+}
